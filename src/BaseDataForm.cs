@@ -1,4 +1,3 @@
-using Excel;
 using Newtonsoft.Json;
 using RestSharp;
 using Serilog;
@@ -230,7 +229,7 @@ namespace webapp
                 {
                     dgv.DataSource = dt;
 
-                    cp = App.SetDGVbase(dgv, cp, isOrder: false);
+                    cp = App.SetDGVbase(dgv, cp, isDisplayIndex: false);
                     App.SetDGVcolumnWidth(dgv, thedgvidname);
                     App.SetDGVcolumnDisplayIndex(dgv, thedgvidname);
                     dgv.EnableHeadersVisualStyles = false;
