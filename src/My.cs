@@ -253,8 +253,9 @@ namespace webapp
 
         public static void RemoveSelect(DataGridView dgv, string column)
         {
-            foreach (DataGridViewRow row in dgv.Rows)
-                if (!string.IsNullOrEmpty(row.Cells[column].Value?.ToString())) row.Cells[column].Value = "";
+            // From the end, as a filtered view drops a row when its mark is cleared.
+            for (int i = dgv.Rows.Count - 1; i >= 0; i--)
+                if (!string.IsNullOrEmpty(dgv.Rows[i].Cells[column].Value?.ToString())) dgv.Rows[i].Cells[column].Value = "";
         }
 
         /// <summary>

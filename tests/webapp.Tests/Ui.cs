@@ -85,7 +85,7 @@ namespace webapp.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && match(x));
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && match(x));
                 if (f == null) return;
                 timer.Stop();
                 timer.Dispose();
