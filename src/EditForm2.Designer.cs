@@ -15,10 +15,88 @@ namespace webapp
 
         private void InitializeComponent()
         {
+            this.lb_1 = new System.Windows.Forms.Label();
+            this.tb_content = new System.Windows.Forms.TextBox();
+            this.lb_2 = new System.Windows.Forms.Label();
+            this.tb_content2 = new System.Windows.Forms.TextBox();
+            this.lb_tip = new System.Windows.Forms.Label();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_cancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(400, 300);
+            // 
+            // lb_1
+            // 
+            this.lb_1.Location = new System.Drawing.Point(12, 15);
+            this.lb_1.Name = "lb_1";
+            this.lb_1.Size = new System.Drawing.Size(90, 20);
+            // 
+            // tb_content
+            // 
+            this.tb_content.Location = new System.Drawing.Point(108, 12);
+            this.tb_content.Name = "tb_content";
+            this.tb_content.Size = new System.Drawing.Size(264, 23);
+            // 
+            // lb_2
+            // 
+            this.lb_2.Location = new System.Drawing.Point(12, 50);
+            this.lb_2.Name = "lb_2";
+            this.lb_2.Size = new System.Drawing.Size(90, 20);
+            // 
+            // tb_content2
+            // 
+            this.tb_content2.Location = new System.Drawing.Point(108, 47);
+            this.tb_content2.Name = "tb_content2";
+            this.tb_content2.Size = new System.Drawing.Size(264, 23);
+            // 
+            // lb_tip
+            // 
+            this.lb_tip.ForeColor = System.Drawing.Color.Red;
+            this.lb_tip.Location = new System.Drawing.Point(12, 90);
+            this.lb_tip.Name = "lb_tip";
+            this.lb_tip.Size = new System.Drawing.Size(180, 20);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(210, 86);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(75, 28);
+            this.btn_ok.Text = "确定";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_cancel
+            // 
+            this.btn_cancel.Location = new System.Drawing.Point(297, 86);
+            this.btn_cancel.Name = "btn_cancel";
+            this.btn_cancel.Size = new System.Drawing.Size(75, 28);
+            this.btn_cancel.Text = "取消";
+            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
+            // 
+            // EditForm2
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_cancel;
+            this.ClientSize = new System.Drawing.Size(384, 126);
+            this.Controls.Add(this.lb_1);
+            this.Controls.Add(this.tb_content);
+            this.Controls.Add(this.lb_2);
+            this.Controls.Add(this.tb_content2);
+            this.Controls.Add(this.lb_tip);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_cancel);
             this.Name = "EditForm2";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "编辑";
+            this.Load += new System.EventHandler(this.EditForm2_Load);
             this.ResumeLayout(false);
+            this.PerformLayout();
         }
+
+        private System.Windows.Forms.Label lb_1;
+        private System.Windows.Forms.TextBox tb_content;
+        private System.Windows.Forms.Label lb_2;
+        private System.Windows.Forms.TextBox tb_content2;
+        private System.Windows.Forms.Label lb_tip;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_cancel;
     }
 }

@@ -15,10 +15,61 @@ namespace webapp
 
         private void InitializeComponent()
         {
+            this.pnl_fields = new System.Windows.Forms.Panel();
+            this.pnl_buttons = new System.Windows.Forms.Panel();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_cancel = new System.Windows.Forms.Button();
+            this.pnl_buttons.SuspendLayout();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(400, 300);
+            // 
+            // pnl_fields
+            // 
+            this.pnl_fields.AutoScroll = true;
+            this.pnl_fields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl_fields.Name = "pnl_fields";
+            // 
+            // pnl_buttons
+            // 
+            this.pnl_buttons.Controls.Add(this.btn_ok);
+            this.pnl_buttons.Controls.Add(this.btn_cancel);
+            this.pnl_buttons.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnl_buttons.Name = "pnl_buttons";
+            this.pnl_buttons.Size = new System.Drawing.Size(384, 40);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(210, 6);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(75, 28);
+            this.btn_ok.Text = "确定";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_cancel
+            // 
+            this.btn_cancel.Location = new System.Drawing.Point(297, 6);
+            this.btn_cancel.Name = "btn_cancel";
+            this.btn_cancel.Size = new System.Drawing.Size(75, 28);
+            this.btn_cancel.Text = "取消";
+            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
+            // 
+            // MoreInfoForm
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_cancel;
+            this.ClientSize = new System.Drawing.Size(384, 260);
+            this.Controls.Add(this.pnl_fields);
+            this.Controls.Add(this.pnl_buttons);
             this.Name = "MoreInfoForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "编辑";
+            this.Load += new System.EventHandler(this.MoreInfoForm_Load);
+            this.pnl_buttons.ResumeLayout(false);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.Panel pnl_fields;
+        private System.Windows.Forms.Panel pnl_buttons;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_cancel;
     }
 }

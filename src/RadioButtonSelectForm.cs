@@ -1,8 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace webapp
 {
+    /// <summary>
+    /// One radio button per item of allItems, selectedItem checked. Clicking one sets
+    /// selectedItem and closes.
+    /// </summary>
     public partial class RadioButtonSelectForm : Form
     {
         public string[] allItems;
@@ -11,6 +16,20 @@ namespace webapp
         public RadioButtonSelectForm()
         {
             InitializeComponent();
+        }
+
+        private void RadioButtonSelectForm_Load(object sender, EventArgs e)
+        {
+            foreach (var item in allItems)
+            {
+                var rb = new RadioButton { Text = item, AutoSize = true, Checked = item == selectedItem };
+                rb.Click += (s, ev) =>
+                {
+                    selectedItem = rb.Text;
+                    this.Close();
+                };
+                flp_items.Controls.Add(rb);
+            }
         }
     }
 }

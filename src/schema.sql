@@ -52,3 +52,10 @@ CREATE TABLE IF NOT EXISTS gongdanalert (
   gid INT AUTO_INCREMENT PRIMARY KEY,
   dataid TEXT, alerttype TEXT, thedate TEXT, username TEXT
 );
+CREATE TABLE IF NOT EXISTS selectuser (
+  gongdanno VARCHAR(100), thetype VARCHAR(100), username VARCHAR(100)
+);
+CREATE TABLE IF NOT EXISTS moredata (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  guid VARCHAR(64), remark1 TEXT, remark2 TEXT, imgurl TEXT, uuid TEXT
+);
