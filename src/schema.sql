@@ -52,3 +52,21 @@ CREATE TABLE IF NOT EXISTS gongdanalert (
   gid INT AUTO_INCREMENT PRIMARY KEY,
   dataid TEXT, alerttype TEXT, thedate TEXT, username TEXT
 );
+-- Tables of the shortage calculation (App.CalcGapAmtCore, CalcGapAmtCore_, GetPeiJian).
+CREATE TABLE IF NOT EXISTS peijian (
+  guid VARCHAR(64), systemid INT, productname TEXT, colorid TEXT, orderindex INT, datatype TEXT, remain DOUBLE
+);
+CREATE TABLE IF NOT EXISTS colors (
+  id INT AUTO_INCREMENT PRIMARY KEY, colorname TEXT
+);
+CREATE TABLE IF NOT EXISTS productmodel (
+  id INT AUTO_INCREMENT PRIMARY KEY,
+  guid VARCHAR(64), mixid VARCHAR(64), state TEXT, thedate TEXT, calcrukudate TEXT, planquantity DOUBLE, remainquantity DOUBLE,
+  samepeijianguid VARCHAR(64), colorid2 TEXT, banben TEXT, boxno TEXT, banbenremark TEXT, nordatorno TEXT, imgurl2 TEXT, peijianstate TEXT
+);
+CREATE TABLE IF NOT EXISTS productmodeldetail (
+  mixid VARCHAR(64), thedate TEXT, amt DOUBLE
+);
+CREATE TABLE IF NOT EXISTS factoryproductpeijian (
+  productguid VARCHAR(64), peijianguid VARCHAR(64), quantity DOUBLE, productid INT, peijianid INT, thetype TEXT
+);
