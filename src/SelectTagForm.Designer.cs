@@ -15,10 +15,55 @@ namespace webapp
 
         private void InitializeComponent()
         {
+            this.clb_tags = new System.Windows.Forms.CheckedListBox();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_cancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
-            this.ClientSize = new System.Drawing.Size(400, 300);
+            // 
+            // clb_tags
+            // 
+            this.clb_tags.CheckOnClick = true;
+            this.clb_tags.ColumnWidth = 120;
+            this.clb_tags.FormattingEnabled = true;
+            this.clb_tags.Location = new System.Drawing.Point(12, 12);
+            this.clb_tags.MultiColumn = true;
+            this.clb_tags.Name = "clb_tags";
+            this.clb_tags.Size = new System.Drawing.Size(360, 172);
+            this.clb_tags.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.clb_tags_ItemCheck);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(210, 196);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(75, 28);
+            this.btn_ok.Text = "确定";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_cancel
+            // 
+            this.btn_cancel.Location = new System.Drawing.Point(297, 196);
+            this.btn_cancel.Name = "btn_cancel";
+            this.btn_cancel.Size = new System.Drawing.Size(75, 28);
+            this.btn_cancel.Text = "取消";
+            this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
+            // 
+            // SelectTagForm
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_cancel;
+            this.ClientSize = new System.Drawing.Size(384, 236);
+            this.Controls.Add(this.clb_tags);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_cancel);
             this.Name = "SelectTagForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "选择标签";
+            this.Load += new System.EventHandler(this.SelectTagForm_Load);
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.CheckedListBox clb_tags;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_cancel;
     }
 }
