@@ -326,13 +326,60 @@ namespace webapp
             }
         }
 
+        /// <summary>
+        /// Downloads url into fp\img\ under the url's last part, unless that file is already there.
+        /// </summary>
         public static void loadimg(string url)
         {
+            try
+            {
+                if (string.IsNullOrEmpty(url)) return;
+                var dir = Path.Combine(fp, "img");
+                Directory.CreateDirectory(dir);
+                var filepath = Path.Combine(dir, url.Substring(url.LastIndexOf('/') + 1));
+                if (File.Exists(filepath)) return;
+                using (var client = new RestClient())
+                {
+                    var response = client.Execute(new RestRequest(url));
+                    if (response.IsSuccessful && response.RawBytes != null) File.WriteAllBytes(filepath, response.RawBytes);
+                }
+            }
+            catch (Exception ex)
+            {
+                Serilog.Log.Error(ex, " ");
+            }
         }
 
+        /// <summary>
+        /// Picks an image file, uploads it (multipart field "file" to upload.php) and keeps a copy in
+        /// fp\img\ under the name of the returned url; shows it in pb when given. Returns the url, or
+        /// an empty string when cancelled or failed.
+        /// </summary>
         public static string AddImagecontrl(PictureBox pb = null)
         {
-            return string.Empty;
+            try
+            {
+                var ofd = new OpenFileDialog { Filter = "图片|*.jpg;*.jpeg;*.png;*.bmp;*.gif|所有文件|*.*" };
+                if (ofd.ShowDialog() != DialogResult.OK) return string.Empty;
+                string url;
+                using (var client = new RestClient())
+                {
+                    var request = new RestRequest(hheader + "/jx/upload.php", Method.Post) { AlwaysMultipartFormData = true };
+                    request.AddFile("file", ofd.FileName);
+                    url = JObject.Parse(client.Execute(request).Content)["url"].ToString();
+                }
+                var dir = Path.Combine(fp, "img");
+                Directory.CreateDirectory(dir);
+                var filepath = Path.Combine(dir, url.Substring(url.LastIndexOf('/') + 1));
+                File.Copy(ofd.FileName, filepath, true);
+                if (pb != null) pb.Image = App.GetImage(filepath, pb.Width, pb.Height);
+                return url;
+            }
+            catch (Exception ex)
+            {
+                Serilog.Log.Error(ex, " ");
+                return string.Empty;
+            }
         }
     }
 }
