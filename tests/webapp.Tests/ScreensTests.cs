@@ -250,5 +250,32 @@ namespace webapp.Tests
                 new[] { dgv.Rows[0].Cells["keyname"].Value, dgv.Rows[0].Cells["thevalue"].Value, dgv.Rows[0].Cells["remark"].Value });
             f.Close();
         }
+
+        [Fact]
+        public void Rows_are_read_into_the_models_and_exported_as_shown()
+        {
+            var thetype = Key();
+            My.AddRow("systemset", new { thetype, keyname = "甲", ssid = 7, insertdate = "2026-03-04 05:06:07" });
+            var row = My.Run<List<SystemSet>>("select s.*, 12.5 as thevalue from systemset s where thetype='" + thetype + "'").Single();
+            Assert.Equal(new object[] { "2026-03-04 05:06:07", 7, "12.5" }, new object[] { row.insertdate, row.ssid, row.thevalue });
+
+            var dt = My.ToDataTable2(new List<SystemSet> { row });
+            var form = Ui.Show(new Form());
+            var dgv = new DataGridView { DataSource = dt };
+            form.Controls.Add(dgv);
+            Ui.Pump(() => dgv.Rows.Count > 0);
+            dgv.Columns["remark"].Visible = false;
+            var path = Path.Combine(My.fp, "data", thetype + ".xlsx");
+            My.DGVexportExcel(dgv, path, true);
+            using (var fs = File.OpenRead(path))
+            {
+                var sheet = new NPOI.XSSF.UserModel.XSSFWorkbook(fs).GetSheetAt(0);
+                var header = sheet.GetRow(0).Cells.Select(c => c.StringCellValue).ToList();
+                Assert.Equal("selectstate", header[0]);
+                Assert.DoesNotContain("remark", header);
+                Assert.Equal(12.5, sheet.GetRow(1).GetCell(header.IndexOf("thevalue")).NumericCellValue);
+            }
+            form.Close();
+        }
     }
 }
