@@ -199,10 +199,10 @@ namespace webapp
         /// </summary>
         public static void SaveClass<T>()
         {
-            var sqls = typeof(T).GetProperties().Select((p, i) =>
-                "insert ignore into classproperty (classname,columnname,columncname,isdisplay,orderindex,guid) values('"
-                + typeof(T).Name + "','" + p.Name + "','" + p.Name + "','显示'," + i + ",uuid())").ToList();
-            RunMore(sqls);
+            var props = typeof(T).GetProperties();
+            for (int i = 0; i < props.Length; i++)
+                Execute("insert ignore into classproperty (classname,columnname,columncname,isdisplay,orderindex,guid) values(@c,@n,@n,'显示',@i,uuid())",
+                    new Dictionary<string, object> { ["c"] = typeof(T).Name, ["n"] = props[i].Name, ["i"] = i });
         }
 
         public static bool Msg(string text, string title = "")
