@@ -328,6 +328,16 @@ namespace webapp
         }
 
         /// <summary>
+        /// The file in fp\img\ named by the url's last part; the folder is made when missing.
+        /// </summary>
+        private static string ImgPath(string url)
+        {
+            var dir = Path.Combine(fp, "img");
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, url.Substring(url.LastIndexOf('/') + 1));
+        }
+
+        /// <summary>
         /// Downloads url into fp\img\ under the url's last part, unless that file is already there.
         /// </summary>
         public static void loadimg(string url)
@@ -335,9 +345,7 @@ namespace webapp
             try
             {
                 if (string.IsNullOrEmpty(url)) return;
-                var dir = Path.Combine(fp, "img");
-                Directory.CreateDirectory(dir);
-                var filepath = Path.Combine(dir, url.Substring(url.LastIndexOf('/') + 1));
+                var filepath = ImgPath(url);
                 if (File.Exists(filepath)) return;
                 using (var client = new RestClient())
                 {
@@ -369,9 +377,7 @@ namespace webapp
                     request.AddFile("file", ofd.FileName);
                     url = JObject.Parse(client.Execute(request).Content)["url"].ToString();
                 }
-                var dir = Path.Combine(fp, "img");
-                Directory.CreateDirectory(dir);
-                var filepath = Path.Combine(dir, url.Substring(url.LastIndexOf('/') + 1));
+                var filepath = ImgPath(url);
                 File.Copy(ofd.FileName, filepath, true);
                 if (pb != null) pb.Image = App.GetImage(filepath, pb.Width, pb.Height);
                 return url;
