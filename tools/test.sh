@@ -8,7 +8,10 @@ trap '[ -n "$APISERVER_PID" ] && kill $APISERVER_PID 2>/dev/null || true' EXIT
 dotnet build "$ROOT/tests/webapp.Tests" -v q -nologo
 cd "$ROOT/tests/webapp.Tests/bin/Debug/net48"
 set +e
-xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe webapp.Tests.dll -noshadow | tee /tmp/webapp-tests.log
+# A fresh HOME, so that Mono's file dialog does not start from a folder an earlier run left in
+# ~/.mono/mwf_config (a folder that no longer exists leaves the dialog unshown).
+RUNNER=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+HOME=$(mktemp -d) xvfb-run -a mono "$RUNNER" webapp.Tests.dll -noshadow | tee /tmp/webapp-tests.log
 rc=${PIPESTATUS[0]}
 set -e
 line=$(grep -E "Total: [0-9]+" /tmp/webapp-tests.log | tail -1)
