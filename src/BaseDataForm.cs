@@ -133,7 +133,7 @@ namespace webapp
                     // The database row is deleted first; if that throws, the grid row stays and
                     // the error is only logged.
                     My.DeleteRow(tablename, idName, sid);
-                    dgv.Rows.Remove(dgv.CurrentRow);
+                    ((DataRowView)dgv.CurrentRow.DataBoundItem).Row.Delete();
 
                     dgv.Refresh();
                 }
@@ -289,7 +289,7 @@ namespace webapp
                     var liketxt = EscapeLikeValue(txt);
                     var eqtxt = txt.Replace("'", "''");
                     // CONVERT makes LIKE work on keyname whatever its column type.
-                    s = " and (  CONVERT(keyname, System.String) like '%" + liketxt + "%' or thevalue like '%" + liketxt + "%'  or  ssid like '%" + liketxt + "%'    or  thevalue2 like '%" + liketxt + "%'   or  thestate like '%" + liketxt + "%'        ) ";
+                    s = " and (  CONVERT(keyname, System.String) like '%" + liketxt + "%' or thevalue like '%" + liketxt + "%'  or  CONVERT(ssid, System.String) like '%" + liketxt + "%'    or  thevalue2 like '%" + liketxt + "%'   or  thestate like '%" + liketxt + "%'        ) ";
                     // The checkbox narrows the search to keyname, matched exactly or as a
                     // substring.
                     if (cb_nordatorno.Checked)

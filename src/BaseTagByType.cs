@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -31,7 +32,7 @@ namespace webapp
             isquery = true;
             try
             {
-                dgv.DataSource = App.GetTags2(tagtype) ?? new List<Tag2>();
+                dgv.DataSource = new BindingList<Tag2>(App.GetTags2(tagtype) ?? new List<Tag2>());
                 dgv.Columns["tagid"].ReadOnly = true;
                 for (int i = 0; brandheader != null && i < brandheader.Length && i < dgv.Columns.Count; i++)
                     dgv.Columns[i].HeaderText = brandheader[i];
@@ -48,7 +49,7 @@ namespace webapp
             if (tb_tagname.Text.Trim().Length == 0) return;
             try
             {
-                var tags = (List<Tag2>)dgv.DataSource;
+                var tags = (BindingList<Tag2>)dgv.DataSource;
                 int orderindex = tags.Count == 0 ? 1 : tags.Max(x => x.orderindex) + 1;
                 My.AddRow("basealltag", new { tagname = tb_tagname.Text.Trim(), tagtype, orderindex });
                 tb_tagname.Text = "";

@@ -26,6 +26,7 @@ namespace webapp
         private void EditForm_Load(object sender, EventArgs e)
         {
             tb_content.Multiline = ismorerows;
+            tb_content.AcceptsReturn = ismorerows;
             if (ismorerows) tb_content.Height = 160;
             tb_content.Text = content;
             lb_info.Text = (date + " " + actionuser).Trim();

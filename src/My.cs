@@ -314,7 +314,7 @@ namespace webapp
         }
 
         /// <summary>
-        /// POSTs json to url and returns the reply text.
+        /// POSTs json to url and returns the reply text; throws when no reply came.
         /// </summary>
         public static string Postjson(string json, string url, string contentType, string accept)
         {
@@ -323,7 +323,10 @@ namespace webapp
                 var request = new RestRequest(url, Method.Post);
                 request.AddHeader("Accept", accept);
                 request.AddStringBody(json, contentType);
-                return client.Execute(request).Content;
+                var response = client.Execute(request);
+                if (response.ResponseStatus != ResponseStatus.Completed)
+                    throw response.ErrorException ?? new Exception(response.ErrorMessage);
+                return response.Content;
             }
         }
 

@@ -13,7 +13,7 @@ namespace webapp
     public partial class SelectTagForm : Form
     {
         public string nordatorno;
-        public string selecttype;
+        public string selecttype = "more";
         public string tagtype;
         public string[] tagtypes;
         public List<Tag> tagdt;

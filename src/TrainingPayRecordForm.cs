@@ -153,7 +153,7 @@ namespace webapp
                     // The database row is removed before the grid row. If the delete throws, the
                     // grid row stays and the error is logged.
                     My.DeleteRow(tablename, idName, keyId);
-                    this.dgv.Rows.Remove(this.dgv.CurrentRow);
+                    ((DataRowView)this.dgv.CurrentRow.DataBoundItem).Row.Delete();
                     this.dgv.Refresh();
                 }
             }
@@ -318,7 +318,7 @@ namespace webapp
                     // Doubling single quotes keeps the search text a valid string literal inside
                     // the RowFilter expression.
                     string keystr = tb_key.Text.Trim().Replace("'", "''");
-                    rwstr = " and (  CONVERT(keyname, System.String) like '%" + keystr + "%' or thevalue like '%" + keystr + "%'  or  ssid like '%" + keystr + "%'    or  thevalue2 like '%" + keystr + "%'   or  thestate like '%" + keystr + "%'        ) ";
+                    rwstr = " and (  CONVERT(keyname, System.String) like '%" + keystr + "%' or thevalue like '%" + keystr + "%'  or  CONVERT(ssid, System.String) like '%" + keystr + "%'    or  thevalue2 like '%" + keystr + "%'   or  thestate like '%" + keystr + "%'        ) ";
                     if (cb_nordatorno.Checked)
                     {
                         // When 编号 is checked, this replaces the broad search and matches keyname

@@ -150,7 +150,7 @@ namespace webapp
                 if (confirmed)
                 {
                     My.DeleteRow(this.tablename, this.idName, sid);
-                    dgv.Rows.Remove(dgv.CurrentRow);
+                    ((DataRowView)dgv.CurrentRow.DataBoundItem).Row.Delete();
                     dgv.Refresh();
                 }
 
@@ -309,7 +309,7 @@ group by a.ssid   ";
                     string key = tb_key.Text.Trim().Replace("'", "''");
 
                     // CONVERT lets LIKE match keyname even when that column is not a string type.
-                    filterfinal = @" and (  CONVERT(keyname, System.String) like '%" + key + @"%' or thevalue like '%" + key + @"%'  or  ssid like '%" + key + @"%'    or  thevalue2 like '%" + key + @"%'   or  thestate like '%" + key + @"%'        ) ";
+                    filterfinal = @" and (  CONVERT(keyname, System.String) like '%" + key + @"%' or thevalue like '%" + key + @"%'  or  CONVERT(ssid, System.String) like '%" + key + @"%'    or  thevalue2 like '%" + key + @"%'   or  thestate like '%" + key + @"%'        ) ";
                     // With the checkbox ticked, the search is narrowed to keyname only.
                     if (cb_nordatorno.Checked)
                     {

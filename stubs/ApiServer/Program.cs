@@ -162,8 +162,15 @@ static class Program
                 InTx((c, tx) => Exec(c, tx, "INSERT INTO gongdanalert (dataid, alerttype, thedate, username) VALUES (@d, @a, @t, @u)",
                     ("@d", S("dataid")), ("@a", S("alerttype")), ("@t", S("thedate")), ("@u", S("username"))));
                 return Msg("ok");
+            case "calcremain":
+                // App.CalcGapAmtCore's rule: the plan less what productmodeldetail booked in for the
+                // same mixid since calcrukudate, else thedate; a row with no plan keeps its value.
+                InTx((c, tx) => Exec(c, tx, @"UPDATE productmodel p SET remainquantity = p.planquantity - IFNULL((
+                    SELECT SUM(d.amt) FROM productmodeldetail d WHERE d.mixid = p.mixid
+                    AND CAST(d.thedate AS DATETIME) >= CAST(COALESCE(NULLIF(p.calcrukudate, ''), p.thedate) AS DATETIME)), 0)
+                    WHERE p.id = @id AND IFNULL(p.planquantity, 0) <> 0", ("@id", S("id"))));
+                return Msg("ok");
         }
-        if (action.StartsWith("calcremain")) return Msg("ok");
         return null;
     }
 
@@ -220,11 +227,9 @@ static class Program
             int h = part.IndexOf("\r\n\r\n");
             if (h < 0 || !Regex.IsMatch(part[..h], "name=\"file\"")) continue;
             var fn = Regex.Match(part[..h], "filename=\"([^\"]*)\"").Groups[1].Value;
-            var ext = Path.GetExtension(fn);
-            if (!Regex.IsMatch(ext, @"^\.[A-Za-z0-9]{1,10}$")) ext = "";
             var data = part[(h + 4)..];
             if (data.EndsWith("\r\n")) data = data[..^2];
-            var name = Guid.NewGuid().ToString("N") + ext;
+            var name = Guid.NewGuid().ToString("N") + Path.GetExtension(fn);
             File.WriteAllBytes(Path.Combine(filesdir, name), Encoding.Latin1.GetBytes(data));
             return new JObject { ["msg"] = "ok", ["url"] = hheader + "/files/" + name };
         }
@@ -234,7 +239,7 @@ static class Program
     static void GetFile(HttpListenerContext ctx, string name)
     {
         var file = Path.Combine(filesdir, name);
-        if (name.Length == 0 || Path.GetFileName(name) != name || !File.Exists(file)) { Reply(ctx, 404, Msg("no file " + name)); return; }
+        if (!File.Exists(file)) { Reply(ctx, 404, Msg("no file " + name)); return; }
         var b = File.ReadAllBytes(file);
         ctx.Response.ContentType = "application/octet-stream";
         ctx.Response.ContentLength64 = b.Length;

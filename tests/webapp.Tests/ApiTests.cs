@@ -90,6 +90,10 @@ namespace webapp.Tests
             Assert.Contains("管理员", App.Run("getusers", new { username = My.username, password = My.password }));
             Assert.Equal("unknown action nosuchaction", App.Run<ReturnMsg>("nosuchaction", null).msg);
             Assert.Null(App.Run<List<Tag>>("nosuchaction", null));
+            var hheader = My.hheader;
+            My.hheader = "http://127.0.0.1:1";
+            try { Assert.Equal("", App.Run("getusers", new { })); }
+            finally { My.hheader = hheader; }
         }
     }
 }

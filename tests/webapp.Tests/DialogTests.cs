@@ -46,6 +46,16 @@ namespace webapp.Tests
 
             Answer<EditForm>("tb_content", "2.5");
             Assert.Equal("2.5", App.PopEdit("1", "double"));
+
+            Ui.OnDialog<EditForm>(f =>
+            {
+                var box = Ui.Get<TextBox>(f, "tb_content");
+                box.Focus();
+                box.SelectionStart = 1;
+                Ui.PressEnter(box);
+                Ui.Click(f, "btn_ok");
+            });
+            Assert.Equal("a" + Environment.NewLine + "b", App.PopEdit("ab", "string", true));
             dgv.FindForm().Close();
         }
 

@@ -85,8 +85,7 @@ namespace webapp.Tests
             var menu = Ui.Get<CommonContextMenu>(f, "delCommonContext").contextMenuStrip;
             Ui.AnswerYes();
             menu.Items.Cast<ToolStripItem>().Single(i => i.Text == "删除").PerformClick();
-            Assert.Equal(1, dgv.Rows.Count);
-            Assert.Single(Rows(thetype));
+            Assert.Equal(Rows(thetype).Select(r => r.sid.ToString()), dgv.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["sid"].Value.ToString()));
             f.Close();
         }
 
@@ -237,6 +236,9 @@ namespace webapp.Tests
             Ui.DoubleClickCell(dgv, "thevalue", 0);
             Assert.Equal("训练", dgv.Rows[0].Cells["thevalue"].Value);
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), dgv.Rows[0].Cells["thevalue2"].Value);
+            Ui.Get<TextBox>(f, "tb_key").Text = "训练";
+            Assert.Equal(1, dgv.Rows.Count);
+            Ui.Click(f, "btn_clear");
             Ui.DoubleClickCell(dgv, "thevalue", 0);
             Assert.Equal("", dgv.Rows[0].Cells["thevalue"].Value);
 

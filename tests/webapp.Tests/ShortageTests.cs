@@ -98,5 +98,20 @@ namespace webapp.Tests
             Assert.DoesNotContain(rows, r => r.guid == "D");
             Assert.DoesNotContain(App.CalcGapAmtCore_(), r => r.guid == "D");
         }
+
+        [Fact]
+        public void CalcRemain_stores_the_plan_less_what_was_booked_in()
+        {
+            // P: 100 - 30 booked in since thedate; R: a calcrukudate of 2024-03-01 leaves the 30 out;
+            // S has no plan and keeps its 5
+            Bill();
+            My.AddRow("productmodel", new[] {
+                new { guid = "R", mixid = "M", thedate = "2024-01-01", calcrukudate = "2024-03-01", planquantity = (double?)100, remainquantity = (double?)null },
+                new { guid = "S", mixid = "M", thedate = "2024-01-01", calcrukudate = (string)null, planquantity = (double?)null, remainquantity = (double?)5 } });
+            var models = My.Run<List<Dictionary<string, string>>>("select id, guid from productmodel");
+            foreach (var m in models) App.CalcRemain(m["id"]);
+            var remain = My.Run<List<Dictionary<string, string>>>("select guid, remainquantity from productmodel");
+            Assert.Equal("P:70 R:100 S:5", Text(remain, r => r["guid"] + ":" + r["remainquantity"]));
+        }
     }
 }

@@ -37,7 +37,10 @@ namespace webapp.Tests
                 var tb = Ui.Get<TextBox>(f, "tb_tagname");
                 foreach (var name in new[] { "甲", "乙", "丙" }) { tb.Text = name; Ui.Click(f, "btn_add"); }
                 var dgv = Ui.Get<DataGridView>(f, "dgv");
-                dgv.Rows[0].Cells["tagname"].Value = "甲一";
+                dgv.CurrentCell = dgv.Rows[0].Cells["tagname"];
+                Assert.True(dgv.BeginEdit(true));
+                dgv.EditingControl.Text = "甲一";
+                dgv.EndEdit();
                 dgv.Rows[1].Cells["orderindex"].Value = 9;
                 dgv.CurrentCell = dgv.Rows[2].Cells["tagname"];
                 Ui.AnswerYes();
@@ -83,17 +86,17 @@ namespace webapp.Tests
         }
 
         [Fact]
-        public void PopSetTags_by_id_allows_one_and_cancel_keeps_the_tags()
+        public void PopSetTags_by_id_allows_several_and_cancel_keeps_the_tags()
         {
             var tt = NewType();
             var t = Seed(tt, "甲", "乙");
             var guid = Guid.NewGuid().ToString();
             App.UpdateTags(guid, new List<Tag> { T(guid, t[0], tt) });
             Ui.OnDialog<SelectTagForm>(f => { Ui.Get<CheckedListBox>(f, "clb_tags").SetItemChecked(1, true); Ui.Click(f, "btn_ok"); });
-            Assert.Equal("乙", App.PopSetTags(tt, guid));
-            Ui.OnDialog<SelectTagForm>(f => { Ui.Get<CheckedListBox>(f, "clb_tags").SetItemChecked(0, true); Ui.Click(f, "btn_cancel"); });
+            Assert.Equal("甲 乙", App.PopSetTags(tt, guid));
+            Ui.OnDialog<SelectTagForm>(f => { Ui.Get<CheckedListBox>(f, "clb_tags").SetItemChecked(0, false); Ui.Click(f, "btn_cancel"); });
             Assert.Null(App.PopSetTags(tt, guid));
-            Assert.Equal("乙", Names(App.GetTagsById(guid)));
+            Assert.Equal("乙 甲", Names(App.GetTagsById(guid)));
         }
 
         [Fact]
@@ -106,9 +109,9 @@ namespace webapp.Tests
             var guid = Guid.NewGuid().ToString();
             var tags = new List<Tag> { T(guid, t1[0], tt1), T(guid, t3[0], other) };
             Ui.OnDialog<SelectTagForm>(f => { Ui.Get<CheckedListBox>(f, "clb_tags").SetItemChecked(1, true); Ui.Click(f, "btn_ok"); });
-            Assert.Equal("乙", App.PopSetTags(tags, new[] { tt1, tt2 }, guid));
+            Assert.Equal("甲 乙", App.PopSetTags(tags, new[] { tt1, tt2 }, guid));
             var saved = App.GetTagsById(guid);
-            Assert.Equal("丙 乙", Names(saved));
+            Assert.Equal("丙 乙 甲", Names(saved));
             Assert.Equal(tt2, saved.Single(x => x.tagname == "乙").tagtype);
         }
 

@@ -66,6 +66,15 @@ namespace webapp.Tests
                 null, args.Select(a => a.GetType()).ToArray(), null).Invoke(target, args);
         }
 
+        /// <summary>Posts an Enter key-down to c, as the keyboard does, and pumps it through.</summary>
+        public static void PressEnter(Control c)
+        {
+            var post = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI")
+                .GetMethods(BindingFlags.Static | BindingFlags.NonPublic).First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4);
+            post.Invoke(null, new object[] { c.Handle, Enum.ToObject(post.GetParameters()[1].ParameterType, 0x100), (IntPtr)(int)Keys.Enter, IntPtr.Zero });
+            Pump(() => false, 300);
+        }
+
         /// <summary>
         /// Runs answer on the next open form of type T (a dialog opened by the code under test).
         /// </summary>
