@@ -25,12 +25,15 @@ namespace webapp
             this.dgv.AllowUserToDeleteRows = false;
             this.dgv.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgv.Name = "dgv";
+            this.dgv.TabIndex = 0;
             this.dgv.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellDoubleClick);
             this.dgv.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_CellValueChanged);
             this.dgv.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgv_DataError);
             // 
             // ClassPropertySetForm
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 500);
             this.Controls.Add(this.dgv);
             this.Name = "ClassPropertySetForm";

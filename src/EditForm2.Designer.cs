@@ -29,24 +29,28 @@ namespace webapp
             this.lb_1.Location = new System.Drawing.Point(12, 15);
             this.lb_1.Name = "lb_1";
             this.lb_1.Size = new System.Drawing.Size(90, 20);
+            this.lb_1.TabIndex = 0;
             // 
             // tb_content
             // 
             this.tb_content.Location = new System.Drawing.Point(108, 12);
             this.tb_content.Name = "tb_content";
             this.tb_content.Size = new System.Drawing.Size(264, 23);
+            this.tb_content.TabIndex = 1;
             // 
             // lb_2
             // 
             this.lb_2.Location = new System.Drawing.Point(12, 50);
             this.lb_2.Name = "lb_2";
             this.lb_2.Size = new System.Drawing.Size(90, 20);
+            this.lb_2.TabIndex = 2;
             // 
             // tb_content2
             // 
             this.tb_content2.Location = new System.Drawing.Point(108, 47);
             this.tb_content2.Name = "tb_content2";
             this.tb_content2.Size = new System.Drawing.Size(264, 23);
+            this.tb_content2.TabIndex = 3;
             // 
             // lb_tip
             // 
@@ -54,13 +58,16 @@ namespace webapp
             this.lb_tip.Location = new System.Drawing.Point(12, 90);
             this.lb_tip.Name = "lb_tip";
             this.lb_tip.Size = new System.Drawing.Size(180, 20);
+            this.lb_tip.TabIndex = 4;
             // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(210, 86);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(75, 28);
+            this.btn_ok.TabIndex = 5;
             this.btn_ok.Text = "确定";
+            this.btn_ok.UseVisualStyleBackColor = true;
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             // 
             // btn_cancel
@@ -68,12 +75,16 @@ namespace webapp
             this.btn_cancel.Location = new System.Drawing.Point(297, 86);
             this.btn_cancel.Name = "btn_cancel";
             this.btn_cancel.Size = new System.Drawing.Size(75, 28);
+            this.btn_cancel.TabIndex = 6;
             this.btn_cancel.Text = "取消";
+            this.btn_cancel.UseVisualStyleBackColor = true;
             this.btn_cancel.Click += new System.EventHandler(this.btn_cancel_Click);
             // 
             // EditForm2
             // 
             this.AcceptButton = this.btn_ok;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btn_cancel;
             this.ClientSize = new System.Drawing.Size(384, 126);
             this.Controls.Add(this.lb_1);

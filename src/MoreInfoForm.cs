@@ -32,8 +32,8 @@ namespace webapp
                 for (int i = 0; i < editColumnNames.Length; i++)
                 {
                     var name = editColumnNames[i];
-                    pnl_fields.Controls.Add(new Label { Text = name, Location = new System.Drawing.Point(12, 15 + i * 32), Size = new System.Drawing.Size(90, 20) });
-                    pnl_fields.Controls.Add(new TextBox
+                    panel_fields.Controls.Add(new Label { Text = name, Location = new System.Drawing.Point(12, 15 + i * 32), Size = new System.Drawing.Size(90, 20) });
+                    panel_fields.Controls.Add(new TextBox
                     {
                         Name = "tb_" + name,
                         Text = moredata == null ? "" : typeof(MoreData).GetProperty(name).GetValue(moredata)?.ToString(),
@@ -52,7 +52,7 @@ namespace webapp
         {
             try
             {
-                var values = editColumnNames.Select(x => pnl_fields.Controls["tb_" + x].Text).ToList();
+                var values = editColumnNames.Select(x => panel_fields.Controls["tb_" + x].Text).ToList();
                 if (moredata != null)
                 {
                     for (int i = 0; i < editColumnNames.Length; i++)

@@ -25,9 +25,12 @@ namespace webapp
             this.flp_items.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_items.Name = "flp_items";
             this.flp_items.Padding = new System.Windows.Forms.Padding(12);
+            this.flp_items.TabIndex = 0;
             // 
             // RadioButtonSelectForm
             // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(300, 300);
             this.Controls.Add(this.flp_items);
             this.Name = "RadioButtonSelectForm";
