@@ -2251,15 +2251,18 @@ AND p.datatype = '组件';");
                 if (!path.Equals(""))
                 {
                     //用下述方法，解决文件被占用问题
-                    FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
-                    // FixedSize draws the pixels into a new bitmap, so the returned image no
-                    // longer needs the stream and it can be closed right after. Tag holds the
-                    // path, which CellLoadImages and DGVCellLoadImage use as the cache key.
-                    System.Drawing.Image img = System.Drawing.Image.FromStream(stream);
-                    img = FixedSize(img, width, height);
-                    img.Tag = path;
-                    stream.Close();
-                    return img;
+                    using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                    {
+                        // FixedSize draws the pixels into a new bitmap, so the returned image no
+                        // longer needs the stream or the decoded source, and both are released.
+                        // Tag holds the path, which CellLoadImages and DGVCellLoadImage use as
+                        // the cache key.
+                        System.Drawing.Image src = System.Drawing.Image.FromStream(stream);
+                        System.Drawing.Image img = FixedSize(src, width, height);
+                        if (img != src) src.Dispose();
+                        img.Tag = path;
+                        return img;
+                    }
                 }
             }
             catch (Exception ex)
@@ -2311,7 +2314,7 @@ AND p.datatype = '组件';");
                 Graphics grPhoto = Graphics.FromImage(bmPhoto);
                 grPhoto.Clear(System.Drawing.Color.Red);
                 grPhoto.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                grPhoto.DrawImage(imgPhoto, new Rectangle(0-1, 0-1, Width, Height),
+                grPhoto.DrawImage(imgPhoto, new Rectangle(destX, destY, destWidth, destHeight),
                      new Rectangle(sourceX, sourceY, sourceWidth, sourceHeight),
                      GraphicsUnit.Pixel);
                 grPhoto.Dispose();

@@ -17,9 +17,9 @@ namespace webapp
             InitializeComponent();
 
             // Starts one month back, but any text stored in the INI file under
-            // "BaseDataFormsystemset_vd1" then replaces it.
+            // "BaseDataFormsystemset_vd1" then replaces it; without it the picker stays there.
             dateTimePicker1.Value = DateTime.Now.AddMonths(-1);
-            dateTimePicker1.Text = INIHelper.Read("sys", thedgvidname + tablename + "_vd1", "", My.inifile);
+            dateTimePicker1.Text = INIHelper.Read("sys", thedgvidname + tablename + "_vd1", dateTimePicker1.Value.ToLongDateString(), My.inifile);
             dgv.MouseDoubleClick += new MouseEventHandler(dataGridView1_MouseDoubleClick);
         }
 
@@ -175,9 +175,11 @@ namespace webapp
         {
             // Clearing tb_key raises TextChanged, but isquery is true during the reset, so
             // filter() returns early instead of filtering the old table.
-            resetSelected();
             try
             {
+                // getdata also runs on the background load thread; the controls are reset on the
+                // UI thread.
+                this.Invoke(new MethodInvoker(resetSelected));
                 // A null thetype is queried as '', so it returns only rows whose thetype is empty.
                 datalist = My.Run<List<SystemSet>>("select * from systemset where thetype ='" + (thetype ?? "").Replace("'", "''") + "'");
                 foreach (var s in datalist)
@@ -219,14 +221,13 @@ namespace webapp
                 // block.
                 if (dt == null) return;
 
-                // Read before the DataSource is replaced so the same rows can be scrolled back
-                // into view afterwards.
-                liushuirow = dgv.FirstDisplayedScrollingRowIndex;
-
                 // Invoke lets this run from the background load thread; from the UI thread it runs
                 // at once.
                 this.dgv.Invoke(new MethodInvoker(() =>
                 {
+                    // Read before the DataSource is replaced so the same rows can be scrolled back
+                    // into view afterwards.
+                    liushuirow = dgv.FirstDisplayedScrollingRowIndex;
                     dgv.DataSource = dt;
 
                     cp = App.SetDGVbase(dgv, cp, isDisplayIndex: false);
@@ -312,7 +313,7 @@ namespace webapp
         /// Escapes text for a DataColumn LIKE pattern: * and % are wildcards and brackets must be
         /// bracketed, so "a*b'c" becomes "a[*]b''c".
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder(value.Length);
             foreach (char c in value)
@@ -425,10 +426,14 @@ namespace webapp
         {
             try
             {
-                string[] vx = App.DGVcalcCells(dgv);
+                // The selected cells are read and the totals shown on the UI thread.
+                dgv.Invoke(new MethodInvoker(() =>
+                {
+                    string[] vx = App.DGVcalcCells(dgv);
 
-                tb_sum.Text = vx[0].ToString(); ;
-                tb_count.Text = vx[1].ToString(); ;
+                    tb_sum.Text = vx[0].ToString(); ;
+                    tb_count.Text = vx[1].ToString(); ;
+                }));
             }
             catch (Exception ex)
             {

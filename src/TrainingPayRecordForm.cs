@@ -184,9 +184,10 @@ namespace webapp
 
         private void getdata()
         {
-            resetSelected();
             try
             {
+                // getdata also runs on worker threads; the controls are reset on the UI thread.
+                this.Invoke(new MethodInvoker(resetSelected));
                 // Both dates are compared by day only and BETWEEN includes both ends. With the
                 // default range, that means from one month ago up to and including today.
                 string sql = "select * from systemset where thetype ='" + thetype + "' and  date(insertdate) between '" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "'and '"
@@ -246,13 +247,13 @@ namespace webapp
             try
             {
                 if (dt == null) return;
-                // Saves the scroll position before the DataSource is replaced, so the view can be
-                // put back in the same place afterwards.
-                liushuirow = this.dgv.FirstDisplayedScrollingRowIndex;
                 // getdata can run on a worker thread (from Load and from column settings), so all
                 // grid changes are marshalled to the UI thread.
                 this.dgv.Invoke(new MethodInvoker(delegate ()
                 {
+                    // Saves the scroll position before the DataSource is replaced, so the view can
+                    // be put back in the same place afterwards.
+                    liushuirow = this.dgv.FirstDisplayedScrollingRowIndex;
                     this.dgv.DataSource = dt;
                     cp = App.SetDGVbase(this.dgv, cp);
                     App.SetDGVcolumnWidth(this.dgv, thedgvidname);
@@ -316,8 +317,9 @@ namespace webapp
                 if (tb_key.Text.Trim().Length > 0)
                 {
                     // Doubling single quotes keeps the search text a valid string literal inside
-                    // the RowFilter expression.
-                    string keystr = tb_key.Text.Trim().Replace("'", "''");
+                    // the RowFilter expression, and bracketing * % [ ] makes LIKE match them as
+                    // they are.
+                    string keystr = BaseDataForm.EscapeLikeValue(tb_key.Text.Trim());
                     rwstr = " and (  CONVERT(keyname, System.String) like '%" + keystr + "%' or thevalue like '%" + keystr + "%'  or  CONVERT(ssid, System.String) like '%" + keystr + "%'    or  thevalue2 like '%" + keystr + "%'   or  thestate like '%" + keystr + "%'        ) ";
                     if (cb_nordatorno.Checked)
                     {
@@ -363,7 +365,7 @@ namespace webapp
 
                 //sender 发送的单元格
                 string columnName = this.dgv.Columns[e.ColumnIndex].Name;
-                string columnvalue = this.dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                string columnvalue = this.dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString();
 
                 DataGridViewCell clickedcell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 DataGridViewRow clickedrow = dgv.Rows[e.RowIndex];
@@ -479,9 +481,13 @@ namespace webapp
         {
             try
             {
-                string[] arr = App.DGVcalcCells(this.dgv);
-                this.tb_sum.Text = arr[0].ToString();
-                this.tb_count.Text = arr[1].ToString();
+                // The selected cells are read and the totals shown on the UI thread.
+                this.dgv.Invoke(new MethodInvoker(delegate ()
+                {
+                    string[] arr = App.DGVcalcCells(this.dgv);
+                    this.tb_sum.Text = arr[0].ToString();
+                    this.tb_count.Text = arr[1].ToString();
+                }));
             }
             catch (Exception ex)
             {

@@ -177,9 +177,10 @@ namespace webapp
         }
         private void getdata()
         {
-            resetSelected();
             try
             {
+                // getdata also runs on worker threads; the controls are reset on the UI thread.
+                Invoke(new MethodInvoker(resetSelected));
                 // Both ends of the range are inclusive, compared on the date part of thevalue2
                 // only. The newest inserted records come first.
                 string filter = @"select * from systemset where thetype ='" + SqlEscape(thetype) + "' and  date(thevalue2) between '" + dateTimePicker1.Value.ToString("yyyy-MM-dd") + "'and '" + dateTimePicker2.Value.ToString("yyyy-MM-dd") + "'  order by insertdate desc ";
@@ -238,14 +239,14 @@ group by a.ssid   ";
             try
             {
                 if (dt == null) return;
-                // The first visible row is saved before rebinding and restored at the end, so
-                // reloading or filtering does not scroll the view back to the top.
-                liushuirow = dgv.FirstDisplayedScrollingRowIndex;
 
                 // getdata also runs on worker threads, so the grid is updated through Invoke on
                 // its own thread.
                 dgv.Invoke(new MethodInvoker(() =>
                 {
+                    // The first visible row is saved before rebinding and restored at the end, so
+                    // reloading or filtering does not scroll the view back to the top.
+                    liushuirow = dgv.FirstDisplayedScrollingRowIndex;
                     dgv.DataSource = dt;
                     cp = App.SetDGVbase(dgv, cp);
                     App.SetDGVcolumnWidth(dgv, thedgvidname);
@@ -305,8 +306,9 @@ group by a.ssid   ";
                 if (tb_key.Text.Trim().Length > 0)
                 {
                     // Single quotes are doubled so the key can sit inside the quoted literals of
-                    // the filter expression.
-                    string key = tb_key.Text.Trim().Replace("'", "''");
+                    // the filter expression, and * % [ ] are bracketed so LIKE matches them as they
+                    // are.
+                    string key = BaseDataForm.EscapeLikeValue(tb_key.Text.Trim());
 
                     // CONVERT lets LIKE match keyname even when that column is not a string type.
                     filterfinal = @" and (  CONVERT(keyname, System.String) like '%" + key + @"%' or thevalue like '%" + key + @"%'  or  CONVERT(ssid, System.String) like '%" + key + @"%'    or  thevalue2 like '%" + key + @"%'   or  thestate like '%" + key + @"%'        ) ";
@@ -349,7 +351,7 @@ group by a.ssid   ";
                 if (e.ColumnIndex < 0) return;
 
                 string columname = dgv.Columns[e.ColumnIndex].Name;
-                string cellvalue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
+                string cellvalue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString();
                 DataGridViewCell thecell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 DataGridViewRow thedgvr = dgv.Rows[e.RowIndex];
                 Type result;
@@ -474,9 +476,13 @@ group by a.ssid   ";
         {
             try
             {
-                string[] s = App.DGVcalcCells(dgv);
-                tb_sum.Text = s[0].ToString();
-                tb_count.Text = s[1].ToString();
+                // The selected cells are read and the totals shown on the UI thread.
+                dgv.Invoke(new MethodInvoker(() =>
+                {
+                    string[] s = App.DGVcalcCells(dgv);
+                    tb_sum.Text = s[0].ToString();
+                    tb_count.Text = s[1].ToString();
+                }));
             }
             catch (Exception ex)
             {

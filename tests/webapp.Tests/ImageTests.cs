@@ -162,6 +162,10 @@ namespace webapp.Tests
             Assert.Equal(png, img.Tag);
             Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)img).GetPixel(25, 15).ToArgb());
             Assert.Null(App.GetImage(png + ".missing"));
+            // A file that is not an image gives null and is not left open.
+            File.WriteAllText(png + ".txt", "x");
+            Assert.Null(App.GetImage(png + ".txt"));
+            new FileStream(png + ".txt", FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             var src = Image.FromFile(png);
             Assert.Same(src, App.FixedSize(src, 0, 10));
         }

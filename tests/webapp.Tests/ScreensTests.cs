@@ -12,11 +12,14 @@ namespace webapp.Tests
     /// <summary>
     /// The three screens, opened and used as a user would, against MariaDB.
     /// </summary>
-    public class ScreensTests
+    public class ScreensTests : IDisposable
     {
         public static IEnumerable<object[]> Screens => new[] { new object[] { "user" }, new object[] { "pay" }, new object[] { "training" } };
 
-        public ScreensTests() => Ui.Start();
+        /// <summary>Controls touched off the UI thread throw, as they do under a debugger.</summary>
+        public ScreensTests() { Ui.Start(); Control.CheckForIllegalCrossThreadCalls = true; }
+
+        public void Dispose() => Control.CheckForIllegalCrossThreadCalls = false;
 
         static string Key() => "t" + Guid.NewGuid().ToString("N").Substring(0, 10);
 
@@ -117,9 +120,12 @@ namespace webapp.Tests
 
             dgv.ClearSelection();
             dgv.Rows[0].Cells["thevalue"].Selected = true;
+            var mouseup = new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            Ui.Invoke(dgv, "OnCellMouseUp", mouseup);
+            Assert.True(Ui.Pump(() => Ui.Get<TextBox>(f, "tb_sum").Text == dgv.Rows[0].Cells["thevalue"].Value.ToString()));
             dgv.Rows[1].Cells["thevalue"].Selected = true;
             dgv.Rows[1].Cells["keyname"].Selected = true;
-            Ui.Invoke(dgv, "OnCellMouseUp", new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Ui.Invoke(dgv, "OnCellMouseUp", mouseup);
             Assert.True(Ui.Pump(() => Ui.Get<TextBox>(f, "tb_sum").Text == "5.5"));
             Assert.Equal("2", Ui.Get<TextBox>(f, "tb_count").Text);
 
@@ -148,11 +154,14 @@ namespace webapp.Tests
                 Ui.DoubleClickCell(grid, "isdisplay", Row(grid, "columnname", "id"));
                 c.Close();
             });
+            Ui.Get<TextBox>(f, "tb_key").Text = "甲";
+            Ui.Get<CheckBox>(f, "cb_nordatorno").Checked = true;
             Ui.Click(f, "btn_classpropertySet");
             var dgv = Grid(f);
             try
             {
                 Assert.True(Ui.Pump(() => dgv.Columns["modifydate"].HeaderText == "修改时间" && !dgv.Columns["id"].Visible));
+                Assert.True(Ui.Pump(() => Ui.Get<TextBox>(f, "tb_key").Text == "" && !Ui.Get<CheckBox>(f, "cb_nordatorno").Checked));
             }
             finally
             {
