@@ -2161,11 +2161,11 @@ AND p.datatype = '组件';");
                     }
                     for (int j = 0; j < dgv.Rows.Count; j++)
                     {
-                        var pb = dgv.Rows[j].Cells[i];
+                        var dgvc = dgv.Rows[j].Cells[i];
                         // A null cell value throws outside the inner try, which ends the whole
                         // pass through the outer catch. Files not yet on disk are not downloaded
                         // here.
-                        if (pb.Value.ToString() == "")
+                        if (dgvc.Value.ToString() == "")
                         {
                             try
                             {
@@ -2182,10 +2182,10 @@ AND p.datatype = '组件';");
                                     var img = images.FirstOrDefault(x => x != null && x.Tag?.ToString() == filepath);
                                     if (img == null)
                                     {
-                                        img = GetImage(filepath, dgv.Columns[pb.ColumnIndex].Width, dgv.Rows[pb.RowIndex].Height);
+                                        img = GetImage(filepath, dgv.Columns[dgvc.ColumnIndex].Width, dgv.Rows[dgvc.RowIndex].Height);
                                         images.Add(img);
                                     }
-                                    pb.Value = img;
+                                    dgvc.Value = img;
                                 }
                             }
                             catch { }
@@ -2815,9 +2815,9 @@ if (af.ischanged)
 {
     items.RemoveAll(x => x.nordatorno == guid && x.tagtype == tagtype);
     items.AddRange(af.Selecttagdt);
-    var tagnames = items.Where(x => x.nordatorno == guid && x.tagtype == tagtype).ToList();
+    var thetags = items.Where(x => x.nordatorno == guid && x.tagtype == tagtype).ToList();
     UpdateTags(guid, items);
-    return tagnames;
+    return thetags;
 }
 else
 {

@@ -234,7 +234,6 @@ namespace webapp
                     App.SetDGVcolumnWidth(dgv, thedgvidname);
                     App.SetDGVcolumnDisplayIndex(dgv, thedgvidname);
                     dgv.EnableHeadersVisualStyles = false;
-                    System.Drawing.Font font = new System.Drawing.Font("微软雅黑", 13.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
 
                     // In pick mode, every row whose selectcolumname value equals currentselectid
                     // is preselected; a null cell never matches.
@@ -344,9 +343,9 @@ namespace webapp
                 if (e.RowIndex < 0) return;
                 if (e.ColumnIndex < 0) return;
 
-                var s = dgv.Columns[e.ColumnIndex].Name;
+                var columnname = dgv.Columns[e.ColumnIndex].Name;
                 // A null cell value throws here, so the double click is only logged.
-                var thevalue = (dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value).ToString(); ;
+                var thevalue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
 
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
@@ -360,9 +359,9 @@ namespace webapp
                 // read.
                 if (action == "select")
                 {
-                    if (s.StartsWith("theimage"))
+                    if (columnname.StartsWith("theimage"))
                     {
-                        App.ImageCellDoubleClick(row, s, true);
+                        App.ImageCellDoubleClick(row, columnname, true);
                     }
                     else
                     {
@@ -374,30 +373,30 @@ namespace webapp
                 }
 
 
-                if (s == "theimage")
+                if (columnname == "theimage")
                 {
                 }
-                else if (s == "theimageruku")
+                else if (columnname == "theimageruku")
                 {
-                    App.ImageCellDoubleClick(row, s, true);
+                    App.ImageCellDoubleClick(row, columnname, true);
                 }
-                else if (s == "groupno")
+                else if (columnname == "groupno")
                 {
                     App.PopEdit(dgvc, "int");
 
                 }
-                else if (s == "selectstate")
+                else if (columnname == "selectstate")
                 {
                     My.DgvcSelectAB(dgvc, "选择");
                 }
-                else if (s == "companytype")
+                else if (columnname == "companytype")
                 {
-                    dgvc.Value = App.PopRadioButtonSelect(s, thevalue);
+                    dgvc.Value = App.PopRadioButtonSelect(columnname, thevalue);
                 }
-                else if (s == "companytag")
+                else if (columnname == "companytag")
                 {
                 }
-                else if (s == "moretext")
+                else if (columnname == "moretext")
                 {
                 }
                 else
@@ -429,10 +428,10 @@ namespace webapp
                 // The selected cells are read and the totals shown on the UI thread.
                 dgv.Invoke(new MethodInvoker(() =>
                 {
-                    string[] vx = App.DGVcalcCells(dgv);
+                    string[] sumcount = App.DGVcalcCells(dgv);
 
-                    tb_sum.Text = vx[0].ToString(); ;
-                    tb_count.Text = vx[1].ToString(); ;
+                    tb_sum.Text = sumcount[0];
+                    tb_count.Text = sumcount[1];
                 }));
             }
             catch (Exception ex)
@@ -474,11 +473,11 @@ namespace webapp
                 if (e.Button == MouseButtons.Right)
                 {
                     var ht = dgv.HitTest(e.X, e.Y);
-                    var s = dgv.Columns[ht.ColumnIndex].Name;
+                    var columnname = dgv.Columns[ht.ColumnIndex].Name;
                     if (ht.Type == DataGridViewHitTestType.Cell)
                     {
                         // The delete menu opens only on cells of the id column.
-                        if (s == idName)
+                        if (columnname == idName)
                         {
                             dgv.CurrentCell = dgv.Rows[ht.RowIndex].Cells[ht.ColumnIndex];
                             delCommonContext.contextMenuStrip.Show(dgv, e.Location);

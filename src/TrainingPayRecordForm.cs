@@ -259,7 +259,6 @@ namespace webapp
                     App.SetDGVcolumnWidth(this.dgv, thedgvidname);
                     App.SetDGVcolumnDisplayIndex(this.dgv, thedgvidname);
                     this.dgv.EnableHeadersVisualStyles = false;
-                    Font fontofgungdan = new Font("微软雅黑", 13.5f, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     My.CalcSum(this.dgv, "thevalue", true);
                     My.CalcSum(this.dgv, "thevalue2", true);
                     if (this.action == "select")
@@ -484,9 +483,9 @@ namespace webapp
                 // The selected cells are read and the totals shown on the UI thread.
                 this.dgv.Invoke(new MethodInvoker(delegate ()
                 {
-                    string[] arr = App.DGVcalcCells(this.dgv);
-                    this.tb_sum.Text = arr[0].ToString();
-                    this.tb_count.Text = arr[1].ToString();
+                    string[] sumcount = App.DGVcalcCells(this.dgv);
+                    this.tb_sum.Text = sumcount[0];
+                    this.tb_count.Text = sumcount[1];
                 }));
             }
             catch (Exception ex)

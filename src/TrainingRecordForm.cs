@@ -252,7 +252,6 @@ group by a.ssid   ";
                     App.SetDGVcolumnWidth(dgv, thedgvidname);
                     App.SetDGVcolumnDisplayIndex(dgv, thedgvidname);
                     dgv.EnableHeadersVisualStyles = false;
-                    Font ft = new Font("微软雅黑", 13.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
                     // Select mode highlights every row whose selectcolumname text equals
                     // currentselectid. A null cell never matches a non-empty id.
                     if (action == "select")
@@ -354,8 +353,7 @@ group by a.ssid   ";
                 string cellvalue = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString();
                 DataGridViewCell thecell = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 DataGridViewRow thedgvr = dgv.Rows[e.RowIndex];
-                Type result;
-                result = thecell.Value?.GetType() ?? typeof(object);
+                Type columntype = thecell.Value?.GetType() ?? typeof(object);
 
                 // In select mode a double-click picks the row. The value of selectcolumname is
                 // stored in currentselectid for the opener to read after Close.
@@ -451,7 +449,7 @@ group by a.ssid   ";
                 {
                     // The editor kind is the lower-cased type name, for example "system.string",
                     // or "system.object" when the cell is null.
-                    App.PopEdit(thecell, result.FullName.ToLower(), "", false, false);
+                    App.PopEdit(thecell, columntype.FullName.ToLower(), "", false, false);
                 }
             }
             catch (Exception ex)
@@ -479,9 +477,9 @@ group by a.ssid   ";
                 // The selected cells are read and the totals shown on the UI thread.
                 dgv.Invoke(new MethodInvoker(() =>
                 {
-                    string[] s = App.DGVcalcCells(dgv);
-                    tb_sum.Text = s[0].ToString();
-                    tb_count.Text = s[1].ToString();
+                    string[] sumcount = App.DGVcalcCells(dgv);
+                    tb_sum.Text = sumcount[0];
+                    tb_count.Text = sumcount[1];
                 }));
             }
             catch (Exception ex)
